@@ -30,20 +30,18 @@ namespace lorrevo
         }
 
         /// <summary>
-        /// The EditText starts empty, so defaultValue is never shown and OK returns whatever the
-        /// user typed.
+        /// The EditText starts with defaultValue, so OK returns it unless the user changes it.
         /// </summary>
         public override bool OnJsPrompt(WebView view, string url, string message, string defaultValue,
             JsPromptResult result)
         {
             EditText et = new EditText(m_a);
-            // This dialog stays cancelable; dismissing it without a button leaves result
-            // unanswered.
+            et.Text = defaultValue;
             new AlertDialog.Builder(m_a)
                 .SetTitle("Northwind Wash")
                 .SetView(et)
                 .SetMessage(message)
-                .SetPositiveButton(Android.Resource.String.Ok, (a, b) => result.Confirm(et.Text))
+                .SetCancelable(false).SetPositiveButton(Android.Resource.String.Ok, (a, b) => result.Confirm(et.Text))
                 .SetNegativeButton(Android.Resource.String.Cancel, (a, b) => result.Cancel()).Create().Show();
             return true;
         }
@@ -53,7 +51,7 @@ namespace lorrevo
             new AlertDialog.Builder(m_a)
                 .SetTitle("Northwind Wash")
                 .SetMessage(message)
-                .SetPositiveButton(Android.Resource.String.Ok, (a, b) => result.Confirm())
+                .SetCancelable(false).SetPositiveButton(Android.Resource.String.Ok, (a, b) => result.Confirm())
                 .SetNegativeButton(Android.Resource.String.Cancel, (a, b) => result.Cancel()).Create().Show();
             return true;
 

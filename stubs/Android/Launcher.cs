@@ -19,12 +19,11 @@ static class Launcher
             var (word, text) = line.IndexOf(' ') is var i and >= 0 ? (line[..i], line[(i + 1)..]) : (line, "");
             var v = (WebView)a.Content;
             var d = AlertDialog.Shown;
-            var prompt = text.Split('|', 2);
             switch (word)
             {
                 case "alert": v.Client.OnJsAlert(v, v.Url, text, new()); break;
                 case "confirm": v.Client.OnJsConfirm(v, v.Url, text, new()); break;
-                case "prompt": v.Client.OnJsPrompt(v, v.Url, prompt[0], prompt.Length > 1 ? prompt[1] : "", new()); break;
+                case "prompt": var prompt = text.Split('|', 2); v.Client.OnJsPrompt(v, v.Url, prompt[0], prompt.Length > 1 ? prompt[1] : "", new()); break;
                 case "ok": if (d?.View is EditText e && text != "") e.Text = text; d?.Press(d.Ok); break;
                 case "cancel": d?.Press(d.Cancel); break;
                 case "back": if (d?.Cancelable == true) AlertDialog.Shown = null; break;

@@ -12,16 +12,16 @@ namespace lorrevo
     /// </summary>
     public class HtmlWebChromeClient : WebChromeClient
     {
-        Activity m_a;
+        Activity m_activity;
         public HtmlWebChromeClient(Activity activity)
         {
-            m_a = activity;
+            m_activity = activity;
         }
         public override bool OnJsAlert(WebView view, string url, string message, JsResult result)
         {
             // Not cancelable, so back or an outside tap cannot dismiss it without calling result;
             // the page's alert call stays blocked until OK.
-            new AlertDialog.Builder(m_a)
+            new AlertDialog.Builder(m_activity)
                 .SetTitle("Northwind Wash")
                 .SetMessage(message)
                 .SetCancelable(false).SetPositiveButton(Android.Resource.String.Ok, (a, b) => result.Confirm())
@@ -35,9 +35,9 @@ namespace lorrevo
         public override bool OnJsPrompt(WebView view, string url, string message, string defaultValue,
             JsPromptResult result)
         {
-            EditText et = new EditText(m_a);
+            EditText et = new EditText(m_activity);
             et.Text = defaultValue;
-            new AlertDialog.Builder(m_a)
+            new AlertDialog.Builder(m_activity)
                 .SetTitle("Northwind Wash")
                 .SetView(et)
                 .SetMessage(message)
@@ -48,7 +48,7 @@ namespace lorrevo
         public override bool OnJsConfirm(WebView view, string url, string message, JsResult result)
         {
             // Cancel answers false to the page's confirm and OK answers true.
-            new AlertDialog.Builder(m_a)
+            new AlertDialog.Builder(m_activity)
                 .SetTitle("Northwind Wash")
                 .SetMessage(message)
                 .SetCancelable(false).SetPositiveButton(Android.Resource.String.Ok, (a, b) => result.Confirm())

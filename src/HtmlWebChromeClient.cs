@@ -2,7 +2,6 @@ using Android.App;
 using Android.Content;
 using Android.Webkit;
 using Android.Widget;
-using Dialog = Android.App.Dialog;
 
 namespace lorrevo
 {

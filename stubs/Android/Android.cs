@@ -55,8 +55,7 @@ namespace Android.App
         public bool ShouldShowRequestPermissionRationale(string permission) => Refused.Contains(permission);
         public void RequestPermissions(string[] permissions, int requestCode) { foreach (var p in Asked = permissions) Console.WriteLine("asks for " + p); }
     }
-    public class Dialog { }
-    public class AlertDialog : Dialog
+    public class AlertDialog
     {
         public static AlertDialog Shown;
         public string Title, Message;

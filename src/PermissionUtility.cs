@@ -23,7 +23,7 @@ namespace lorrevo
         {
             // Runtime permissions exist only from API 23; below that, install-time grants count as
             // granted.
-            return ((int)Build.VERSION.SdkInt >= 23);
+            return Build.VERSION.SdkInt >= BuildVersionCodes.M;
         }
 
         public static bool ShouldAskPermission(Context context, string permission)

@@ -11,7 +11,8 @@ using Android.Widget;
 namespace Android { public static class Resource { public static class String { public const int Ok = 17039370, Cancel = 17039360; } } }
 namespace Android.OS
 {
-    public static class Build { public static class VERSION { public static int SdkInt = 28; } }
+    public enum BuildVersionCodes { M = 23 }
+    public static class Build { public static class VERSION { public static BuildVersionCodes SdkInt = (BuildVersionCodes)28; } }
     public class Bundle { }
 }
 namespace Android.Content.PM { public enum Permission { Denied = -1, Granted } }
